@@ -24,11 +24,11 @@ namespace Launcher
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            LiteDatabase m = new LiteDatabase("LiteDB.db");
+            LiteDatabase m = new LiteDatabase("Filename=LiteDB.db;Connection=shared");
 
             try
             {
-                LiteCollection<BootPassword> a = m.GetCollection<BootPassword>("opekkmkfsf");
+                ILiteCollection<BootPassword> a = m.GetCollection<BootPassword>("opekkmkfsf");
                 BootPassword n = a.Find(p => p.ID == 1).SingleOrDefault();
 
                 if (n == null || n.password == null || n.password == "")

@@ -7,8 +7,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
-using 服务器批量管理工具.Assistant;
 using 服务器批量管理工具.Models;
 using 服务器批量管理工具.Update;
 using 服务器批量管理工具.Utilty;
@@ -17,10 +17,199 @@ namespace 服务器批量管理工具
 {
     public partial class Form1 : Form
     {
+        public Form1()
+        {
+            InitializeComponent();
+            dgvServers.AutoGenerateColumns = false;
+        }
+
+        internal static LiteDatabase OpenDatabase()
+        {
+            return new LiteDatabase("Filename=LiteDB.db;Connection=shared");
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            RefreshServers();
+            using (LiteDatabase db = OpenDatabase())
+            {
+                SqlConfig config = db.GetCollection<SqlConfig>("SqlConfig").FindById(1);
+                if (config != null)
+                {
+                    chkRedirectDrives.Checked = config.IsRedirectDrives;
+                    rdoMax.Checked = config.IsMaxOpen;
+                    rdoCustom.Checked = !config.IsMaxOpen;
+                    numWidth.Value = config.Width;
+                    numHeight.Value = config.Heght;
+                    rdoSystem.Checked = config.IsSystemOpen;
+                    rdoInside.Checked = !config.IsSystemOpen;
+                }
+            }
+
+            SetCrossThreadCheck(false);
+            new Thread(RunSoftwareUpdate) { IsBackground = true }.Start(this);
+        }
+
+        private void RefreshServers()
+        {
+            using (LiteDatabase db = OpenDatabase())
+                dgvServers.DataSource = db.GetCollection<Servicersurface>("Servicersurface").Find((Query)QueryAll(Query.Ascending)).ToList();
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Servicersurface surface = new Servicersurface();
+                SetSurfaceIp(surface, GetControlText(txtIp));
+                SetSurfacePort(surface, ParseInt(GetControlText(txtPort)));
+                SetSurfaceUserName(surface, GetControlText(txtUserName));
+                SetSurfacePassword(surface, GetControlText(txtPassword));
+                SetSurfaceRemark(surface, GetControlText(txtRemark));
+                using (LiteDatabase db = OpenDatabase())
+                    db.GetCollection<Servicersurface>("Servicersurface").Insert(surface);
+                RefreshServers();
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(JoinFourStrings("出现错误：", GetExceptionMessage(ex), "\r\n", GetExceptionStackTrace(ex)));
+            }
+        }
+
+        private void btnSaveConfig_Click(object sender, EventArgs e)
+        {
+            SqlConfig config = new SqlConfig();
+            SetSqlConfigId(config, 1);
+            SetSqlConfigRedirectDrives(config, IsCheckBoxChecked(chkRedirectDrives));
+            SetSqlConfigMaximized(config, IsRadioButtonChecked(rdoMax));
+            SetSqlConfigSystemOpen(config, IsRadioButtonChecked(rdoSystem));
+            SetSqlConfigWidth(config, ToInt(GetNumericValue(numWidth)));
+            SetSqlConfigHeight(config, ToInt(GetNumericValue(numHeight)));
+            using (LiteDatabase db = OpenDatabase())
+                db.GetCollection<SqlConfig>("SqlConfig").Upsert(config);
+        }
+
+        private void btnBootPassword_Click(object sender, EventArgs e)
+        {
+            using (LiteDatabase db = OpenDatabase())
+                db.GetCollection<BootPassword>("opekkmkfsf").Upsert(new BootPassword { ID = 1, password = (string)GetControlText(txtBootPassword) });
+        }
+
+        private void btnConnect_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                foreach (DataGridViewRow row in dgvServers.SelectedRows)
+                {
+                    object surface = row.DataBoundItem;
+                    ServerInfo info = new ServerInfo();
+                    SetInfoIpAddress(info, GetSurfaceIp(surface));
+                    SetInfoPort(info, GetSurfacePort(surface));
+                    SetInfoRemarks(info, GetSurfaceRemark(surface));
+                    SetInfoUserName(info, GetSurfaceUserName(surface));
+                    SetInfoPassword(info, GetSurfacePassword(surface));
+                    if (IsRadioButtonChecked(rdoSystem))
+                        OpenWithSystem(info);
+                    else
+                        OpenInside(info);
+                }
+            }
+            catch (Exception ex)
+            {
+                ShowMessage(JoinFourStrings("出现错误：", GetExceptionMessage(ex), "\r\n", GetExceptionStackTrace(ex)));
+            }
+        }
+
+        /// <summary>
+        /// 在程序内的新窗口里用远程桌面控件连接
+        /// </summary>
+        private void OpenInside(ServerInfo info)
+        {
+            Form form = new Form();
+            AxMsRdpClient9NotSafeForScripting rdp = new AxMsRdpClient9NotSafeForScripting();
+            SetControlDock(rdp, DockStyle.Fill);
+            AddControl(GetControls(form), rdp);
+            SetControlText(form, JoinThreeStrings(info.Remarks, " - ", GetInfoIpAddress(info)));
+            if (IsRadioButtonChecked(rdoMax))
+                SetWindowState(form, FormWindowState.Maximized);
+            else
+            {
+                SetControlWidth(form, ToInt(GetNumericValue(numWidth)));
+                SetControlHeight(form, ToInt(GetNumericValue(numHeight)));
+            }
+            ShowControl(form);
+
+            SetRdpServer(rdp, GetInfoIpAddress(info));
+            SetRdpUserName(rdp, GetInfoUserName(info));
+            SetRdpPort(GetRdpAdvancedSettings(rdp), GetInfoPort(info));
+            SetRdpPassword(GetRdpAdvancedSettings(rdp), GetInfoPassword(info));
+            SetRdpColorDepth(rdp, 32);
+            SetRdpFullScreen(rdp, false);
+            SetControlAllowDrop(rdp, true);
+            SetRdpRedirectSmartCards(GetRdpAdvancedSettings(rdp), true);
+            SetRdpRedirectDrives(GetRdpAdvancedSettings(rdp), IsCheckBoxChecked(chkRedirectDrives));
+            SetRdpPromptForCredentials(GetActiveXControl(rdp), false);
+            SetRdpCredSspSupport(GetRdpAdvancedSettings9(rdp), true);
+            SetRdpRedirectClipboard(GetRdpAdvancedSettings9(rdp), true);
+            SetRdpConnectingText(rdp, FormatText("正在连接 {0} ...", GetInfoIpAddress(info)));
+            ConnectRdp(rdp);
+        }
+
+        /// <summary>
+        /// 生成 .rdp 文件，交给系统远程桌面 mstsc 连接
+        /// </summary>
+        private void OpenWithSystem(ServerInfo info)
+        {
+            RDPFile rdp = new RDPFile();
+            SetRdpFileFullAddress(rdp, JoinThreeStrings(GetInfoIpAddress(info), ":", GetInfoPort(info).ToString()));
+            SetRdpFileUsername(rdp, GetInfoUserName(info));
+            SetRdpFilePassword(rdp, EncryptPassword(GetInfoPassword(info)));
+            if (IsRadioButtonChecked(rdoMax))
+            {
+                Rectangle bounds = GetScreenBounds(GetPrimaryScreen());
+                SetRdpFileScreenMode(rdp, 2);
+                SetRdpFileDesktopWidth(rdp, bounds.Width);
+                SetRdpFileDesktopHeight(rdp, bounds.Height);
+            }
+            else
+            {
+                SetRdpFileScreenMode(rdp, 1);
+                SetRdpFileDesktopWidth(rdp, ToInt(GetNumericValue(numWidth)));
+                SetRdpFileDesktopHeight(rdp, ToInt(GetNumericValue(numHeight)));
+            }
+            SetRdpFileWindowPosition(rdp, new RDPFile.WindowsPosition { WinState = 1, Rect = new Rectangle(0, 0, GetRdpFileDesktopWidth(rdp), GetRdpFileDesktopHeight(rdp)) });
+            SetRdpFileSessionBpp(rdp, RDPFile.SessionBPPs.BPP32);
+            SetRdpFileRedirectDrives(rdp, IsCheckBoxChecked(chkRedirectDrives) ? 1 : 0);
+            SetRdpFileCompression(rdp, 1);
+            SetRdpFileKeyboardHook(rdp, RDPFile.KeyboardHooks.InFullScreenMode);
+            SetRdpFileAudioMode(rdp, RDPFile.AudioModes.BringToThisComputer);
+            SetRdpFileRedirectPrinters(rdp, 1);
+            SetRdpFileRedirectComPorts(rdp, 0);
+            SetRdpFileRedirectSmartCards(rdp, 1);
+            SetRdpFileDisplayConnectionBar(rdp, 1);
+            SetRdpFileAutoReconnect(rdp, 1);
+            SetRdpFileDomain(rdp, "");
+            SetRdpFileAlternateShell(rdp, "");
+            SetRdpFileShellWorkingDirectory(rdp, "");
+            SetRdpFileDisableWallpaper(rdp, 1);
+            SetRdpFileDisableFullWindowDrag(rdp, 1);
+            SetRdpFileDisableMenuAnimations(rdp, 1);
+            SetRdpFileDisableThemes(rdp, 0);
+            SetRdpFileDisableCursorSettings(rdp, 0);
+            SetRdpFileBitmapCachePersist(rdp, 1);
+
+            object temp = CreateTempFile();
+            object path = JoinTwoStrings(temp, ".rdp");
+            if (FileExists(temp))
+                DeleteFile(temp);
+            SaveRdpFile(rdp, path);
+            StartProcess("mstsc", path);
+        }
+
         internal static void RunSoftwareUpdate(object m)
         {
 
-            Update.Update.SoftwareUpdate(((Form)m));
+            服务器批量管理工具.Update.Update.SoftwareUpdate(((Form)m));
         }
 
         internal static bool AlwaysTrue()
