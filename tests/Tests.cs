@@ -1,6 +1,5 @@
 using AxMSTSCLib;
 using Launcher;
-using LiteDB;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -24,7 +24,7 @@ namespace Launcher
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            LiteDatabase m = new LiteDatabase("Filename=LiteDB.db;Connection=shared");
+            LiteDatabase m = Form1.OpenDatabase();
 
             try
             {
