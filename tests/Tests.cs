@@ -127,7 +127,8 @@ public class JobTests : IDisposable
         form.Close();
 
         Servicersurface saved = (Servicersurface)Assert.Single(ShowForm1().dgvServers.Rows.Cast<DataGridViewRow>()).DataBoundItem;
-        Assert.Equal(("10.0.0.1", 3390, "admin", "pw-admin", "web"), (saved.IP, saved.Port, saved.UserName, saved.UserPassword, saved.Remark));
+        Assert.Equal(("10.0.0.1", 3390, "admin", "pw-admin", "web"), (saved.IP, saved.Port, saved.UserName, Form1.GetSurfacePassword(saved), saved.Remark));
+        Assert.DoesNotContain("pw-admin", saved.UserPassword);
     }
 
     [Fact]

@@ -257,7 +257,7 @@ namespace 服务器批量管理工具
         internal static void SetSurfacePassword(object m, object o)
         {
 
-            ((Servicersurface)m).UserPassword = ((string)o);
+            ((Servicersurface)m).UserPassword = ((string)EncryptPassword(o));
         }
 
         internal static void SetSurfaceRemark(object m, object o)
@@ -323,7 +323,7 @@ namespace 服务器批量管理工具
         internal static object GetSurfacePassword(object m)
         {
 
-            return (((Servicersurface)m).UserPassword);
+            return (DataProtectionForRDPWrapper.Decrypt(((Servicersurface)m).UserPassword));
         }
 
         internal static void SetInfoPassword(object m, object o)
