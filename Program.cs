@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.Security.Cryptography;
-using System.Runtime.CompilerServices;
 using LiteDB;
 using Newtonsoft.Json;
 using System.Linq.Expressions;
@@ -12,29 +11,28 @@ namespace Launcher
 {
     static class StartupController
     {
-        internal static object mainForm;
+        internal static Form mainForm;
 
         /// <summary>
         /// 应用程序的主入口点。
         /// </summary>
-        [MethodImpl(MethodImplOptions.NoInlining)]
         [STAThread]
         static void Main()
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            LiteDatabase m = Form1.OpenDatabase();
+            LiteDatabase db = Form1.OpenDatabase();
 
             try
             {
-                ILiteCollection<BootPassword> a = m.GetCollection<BootPassword>("opekkmkfsf");
-                BootPassword n = a.Find(p => p.ID == 1).SingleOrDefault();
+                ILiteCollection<BootPassword> bootPasswords = db.GetCollection<BootPassword>("opekkmkfsf");
+                BootPassword bootPassword = bootPasswords.Find(p => p.ID == 1).SingleOrDefault();
 
-                if (n == null || n.password == null || n.password == "")
+                if (bootPassword == null || bootPassword.password == null || bootPassword.password == "")
                 {
                     mainForm = new Form1();
-                    Application.Run((Form)mainForm);
+                    Application.Run(mainForm);
                     return;
                 }
 
@@ -44,13 +42,13 @@ namespace Launcher
                 if (form.DialogResult == DialogResult.OK)
                 {
                     mainForm = new Form1();
-                    Application.Run((Form)mainForm);
+                    Application.Run(mainForm);
                 }
             }
             finally
             {
-                if (m != null)
-                    ((IDisposable)m).Dispose();
+                if (db != null)
+                    db.Dispose();
             }
         }
     }
