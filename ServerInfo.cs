@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace 服务器批量管理工具
 {
     public class ServerInfo
@@ -7,12 +5,10 @@ namespace 服务器批量管理工具
         private string _Remarks;
         public string Remarks
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _Remarks;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 _Remarks = value;
@@ -21,12 +17,10 @@ namespace 服务器批量管理工具
         private string _UserName;
         public string UserName
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _UserName;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 _UserName = value;
@@ -35,12 +29,10 @@ namespace 服务器批量管理工具
         private string _UserPwd;
         public string UserPwd
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _UserPwd;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 _UserPwd = value;
@@ -49,12 +41,10 @@ namespace 服务器批量管理工具
         private string _IPAddress;
         public string IPAddress
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _IPAddress;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 _IPAddress = value;
@@ -63,20 +53,14 @@ namespace 服务器批量管理工具
         private int _Port;
         public int Port
         {
-            [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
                 return _Port;
             }
-            [MethodImpl(MethodImplOptions.NoInlining)]
             set
             {
                 _Port = value;
             }
-        }
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public ServerInfo()
-        {
         }
     }
 }

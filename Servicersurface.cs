@@ -1,5 +1,3 @@
-using System.Runtime.CompilerServices;
-
 namespace 服务器批量管理工具
 {
 	public class Servicersurface
@@ -7,12 +5,10 @@ namespace 服务器批量管理工具
 		private int _ID;
 		public int ID
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _ID;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_ID = value;
@@ -21,12 +17,10 @@ namespace 服务器批量管理工具
 		private string _IP;
 		public string IP
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _IP;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_IP = value;
@@ -35,12 +29,10 @@ namespace 服务器批量管理工具
 		private int _Port;
 		public int Port
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _Port;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_Port = value;
@@ -49,12 +41,10 @@ namespace 服务器批量管理工具
 		private string _Remark;
 		public string Remark
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _Remark;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_Remark = value;
@@ -63,12 +53,10 @@ namespace 服务器批量管理工具
 		private string _QQ;
 		public string QQ
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _QQ;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_QQ = value;
@@ -77,12 +65,10 @@ namespace 服务器批量管理工具
 		private string _UserName;
 		public string UserName
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _UserName;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_UserName = value;
@@ -91,20 +77,14 @@ namespace 服务器批量管理工具
 		private string _UserPassword;
 		public string UserPassword
 		{
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			get
 			{
 				return _UserPassword;
 			}
-			[MethodImpl(MethodImplOptions.NoInlining)]
 			set
 			{
 				_UserPassword = value;
 			}
-		}
-        [MethodImpl(MethodImplOptions.NoInlining)]
-        public Servicersurface()
-		{
 		}
 	}
 }
