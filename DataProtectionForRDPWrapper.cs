@@ -15,31 +15,31 @@ namespace 服务器批量管理工具
 
         public static string Encrypt(string text_password)
         {
-            return (string)ToHex(Protector.Encrypt(((Encoding.Unicode)).GetBytes(text_password), null, "password"));
+            return ToHex(Protector.Encrypt(Encoding.Unicode.GetBytes(text_password), null, "password"));
         }
         public static string Decrypt(string enc_password)
         {
-            byte[] encData = HexToBytes((string)enc_password);
+            byte[] encData = HexToBytes(enc_password);
 
-            return (string)((Encoding.Unicode)).GetString(Protector.Decrypt(encData, null, "password"));
+            return Encoding.Unicode.GetString(Protector.Decrypt(encData, null, "password"));
         }
 
-        static byte[] Str2Bytes(object str)
+        static byte[] Str2Bytes(string str)
         {
-            return ((Encoding.Unicode)).GetBytes((string)str);
+            return Encoding.Unicode.GetBytes(str);
         }
-        static string Bytes2Str(object bytes)
+        static string Bytes2Str(byte[] bytes)
         {
-            return ((Encoding.Unicode)).GetString((byte[])bytes);
+            return Encoding.Unicode.GetString(bytes);
         }
 
-        private static string ToHex(object bytes)
+        private static string ToHex(byte[] bytes)
         {
             string str = string.Empty;
 
-            for (int i = 0; i < ((byte[])bytes).Length; i++)
+            for (int i = 0; i < bytes.Length; i++)
             {
-                str += Convert.ToString((byte)((byte[])bytes)[i], 16).PadLeft(2, '0').ToUpper();
+                str += Convert.ToString(bytes[i], 16).PadLeft(2, '0').ToUpper();
             }
 
             return str;
@@ -48,20 +48,20 @@ namespace 服务器批量管理工具
         /// <summary>
         /// 将16进制字符串转换成字节数组
         /// </summary>
-        /// <param name="bytes"></param>
+        /// <param name="hex"></param>
         /// <returns></returns>
-        private static byte[] HexToBytes(object bytes)
+        private static byte[] HexToBytes(string hex)
         {
             try
             {
-                int length = ((string)bytes).Length;
-                byte[] able = new byte[length / 2];
+                int length = hex.Length;
+                byte[] bytes = new byte[length / 2];
                 for (int i = 0; i < length; i += 2)
                 {
-                    able[i / 2] = Convert.ToByte(((string)bytes).Substring(i, 2), 16);
+                    bytes[i / 2] = Convert.ToByte(hex.Substring(i, 2), 16);
                 }
 
-                return able;
+                return bytes;
             }
             catch (Exception ex)
             {
