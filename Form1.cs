@@ -827,7 +827,7 @@ namespace 服务器批量管理工具
         internal static object QueryAll(int m)
         {
 
-            return (LiteDB.Query.All(((int)m)));
+            return (LiteDB.Query.All(m));
         }
 
         internal static void SetSqlConfigId(object m, int value)
