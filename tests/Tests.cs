@@ -12,13 +12,13 @@ using 服务器批量管理工具.Update;
 
 // 每个测试在新的临时目录里运行（LiteDB.db、update.json 都在当前目录）；
 // 计时器关闭弹出的消息框并记下文字，再执行 step 的一步（模态循环里也会到点）
-public class JobTests : IDisposable
+public class ProgramTests : IDisposable
 {
     readonly List<string> messages = new List<string>();
     readonly Timer timer = new Timer { Interval = 100 };
     Func<bool> step = () => true;
 
-    public JobTests()
+    public ProgramTests()
     {
         Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
         timer.Tick += (s, e) =>
